@@ -95,7 +95,7 @@ namespace ZalbeVik
         public Vector3 ColliderBoxOffset = Vector3.zero;
 
         //碰撞体朝向
-        [Description("碰撞中心偏移")]
+        [Description("碰撞体朝向")]
         public Quaternion ColliderBoxRotation = Quaternion.identity;
 
         //骑乘时隐藏左手武器

@@ -31,9 +31,7 @@ namespace ZalbeVik
 
             for (int i = 0; i < bone_count; ++i)
             {
-                // Stores only the bone name and not its full path, so two bones with the same name
-                // under different parents cannot be told apart.
-                mapping.BonePath[i] = smr.bones[i].name;
+                mapping.BonePath[i] = GetBonePath(smr.gameObject, smr.bones[i]);
             }
 
             return mapping;
