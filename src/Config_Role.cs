@@ -4,11 +4,11 @@ using System.ComponentModel;
 namespace ZalbeVik
 {
     //角色站立类型
+    /// <summary>
+    /// Values start at 1, so a zeroed field matches no named member.
+    /// </summary>
     public enum RoleStandingType
     {
-        /// <summary>
-        /// Values start at 1, so a zeroed field matches no named member.
-        /// </summary>
         UpRight=1,//直立
         SemiUpRight=2,
         Creep=3

@@ -3,12 +3,12 @@ using System.ComponentModel;
 using ZalbeVik.CustomAttributes;
 
 //事件类型
+/// <summary>
+/// Stored by ordinal with no explicit values, so new members must go at the end or existing
+/// assets will change meaning.
+/// </summary>
 public enum ActionEventType
 {
-    /// <summary>
-    /// Stored by ordinal with no explicit values, so new members must go at the end or existing
-    /// assets will change meaning.
-    /// </summary>
     PLAY_ANIMATION,
     STOP_ANIMATION,
     PLAY_SOUND,
@@ -22,20 +22,20 @@ public enum ActionEventType
     START_EFFECT_MAP
 }
 //播放模式
+/// <summary>
+/// Starts at 1, so a zeroed field matches no member.
+/// </summary>
 public enum ActionWrapMode
 {
-    /// <summary>
-    /// Starts at 1, so a zeroed field matches no member.
-    /// </summary>
     ONCE = 1,//播放一次      
     EXT_END = 2//延时结束
 }
 //事件阶段
+/// <summary>
+/// Later members count up from 0; adding one in the middle renumbers everything after it.
+/// </summary>
 public enum EventPart
 {
-    /// <summary>
-    /// Later members count up from 0; adding one in the middle renumbers everything after it.
-    /// </summary>
     NONE = 0,//没意义
     SING,//吟唱阶段
     FIRE,//发射阶段
