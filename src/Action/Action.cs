@@ -39,7 +39,7 @@ public enum EventPart
     NONE = 0,//没意义
     SING,//吟唱阶段
     FIRE,//发射阶段
-    HIT,//技能击巾阶段
+    HIT,//技能击中阶段
     PLAYDAMAGE,//计算伤害阶段
     BUFFSTART,//buff添加阶段
     BUFFON,//buff持续阶段
